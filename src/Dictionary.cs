@@ -52,9 +52,8 @@ namespace excelTables
 
         /// <summary>
         /// Only items followed by a delimiter are kept, so "a;b;" gives {a, b} and a trailing "c"
-        /// without a delimiter is dropped. The loop stops when indexEnd is 0, so a list that starts
-        /// with the delimiter yields nothing. indexStart moves by 1, so delimiter is assumed to be
-        /// one character long.
+        /// without a delimiter is dropped. The loop stops when no delimiter is left, so ";a;" gives
+        /// {"", a}. indexStart moves by 1, so delimiter is assumed to be one character long.
         /// </summary>
         public string[] FillFromList(string cnt, string delimiter)
         {
@@ -69,7 +68,7 @@ namespace excelTables
                 string[] retArrayNull = new string[0];
                 return retArrayNull;
             }
-            else for (indexEnd = cnt.IndexOf(delimiter, indexStart); indexEnd > 0; indexEnd = cnt.IndexOf(delimiter, indexStart))
+            else for (indexEnd = cnt.IndexOf(delimiter, indexStart); indexEnd >= 0; indexEnd = cnt.IndexOf(delimiter, indexStart))
                 {
                     tempStr = cnt.Substring(indexStart, indexEnd - indexStart);
                     tempVals.Add(tempStr);

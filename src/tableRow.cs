@@ -130,8 +130,8 @@ namespace excelTables
         public Excel.Range GetRange(Excel._Worksheet mySheet, int countDopFields)
         {
             // The width is countCells plus countDopFields counted from firstColValue. With 3 cells
-            // and 0 extra fields starting at column 1, it spans columns 1 to 4.
-            return mySheet.get_Range(mySheet.Cells[rowValue, firstColValue], mySheet.Cells[rowValue, firstColValue + countCells + countDopFields]);
+            // and 0 extra fields starting at column 1, it spans columns 1 to 3.
+            return mySheet.get_Range(mySheet.Cells[rowValue, firstColValue], mySheet.Cells[rowValue, firstColValue + countCells + countDopFields - 1]);
         }
 
         /// <summary>
