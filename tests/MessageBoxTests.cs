@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using excelTables;
@@ -12,25 +11,33 @@ namespace excelTables.Tests
     public class MessageBoxTests
     {
         /// <summary>
-        /// Runs show, and answers the first message box that appears meanwhile from another thread.
-        /// Gives whether a box was answered.
+        /// Runs show, and from another thread answers the message box that it shows, until show
+        /// returns. Gives whether a box was answered.
         /// </summary>
         internal static bool Answer(DialogResult answer, Action show)
         {
             bool answered = false;
+            var finished = new ManualResetEvent(false);
             var closer = new Thread(() =>
             {
-                for (int i = 0; i < 200 && !answered; i++)
+                for (int i = 0; i < 200 && !finished.WaitOne(50); i++)
                 {
-                    Thread.Sleep(50);
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault();
-                    if (box == null) continue;
-                    box.Invoke(new Action(() => box.DialogResult = answer));
-                    answered = true;
+                    Form box = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+                    if (box == null || !box.IsHandleCreated) continue;
+                    try
+                    {
+                        box.Invoke(new Action(() => box.DialogResult = answer));
+                        answered = true;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The box closed meanwhile.
+                    }
                 }
             });
             closer.Start();
             show();
+            finished.Set();
             closer.Join();
             return answered;
         }
