@@ -61,8 +61,8 @@ namespace Microsoft.Office.Interop.Excel
         {
             string first = Corner(Cell1, false);
             string last = Cell2 == null || Cell2 == Type.Missing ? first : Corner(Cell2, true);
-            if (!ranges.TryGetValue(first + ":" + last, out Range range))
-                ranges[first + ":" + last] = range = new Range(this, first, last);
+            string key = first + ":" + last;
+            if (!ranges.TryGetValue(key, out Range range)) ranges[key] = range = new Range(this, first, last);
             return range;
         }
 
