@@ -45,6 +45,7 @@ namespace excelTables
             countParams = 2;
             code = FillFromList(codeCnt, delimiter);
             name = FillFromList(nameCnt, delimiter);
+            if (code.Length != name.Length) MessageBox.Show("Количество элементов в массивах Код и Наименование, при создании справочника, отличны друг от друга.");
             namesOfColumns = new string[2];
             namesOfColumns[0] = codeHat;
             namesOfColumns[1] = nameHat;
@@ -129,7 +130,7 @@ namespace excelTables
             sheet.get_Range(col1, col1).Formula = namesOfColumns[0];
             sheet.get_Range(col2, col2).Formula = namesOfColumns[1];
           
-            for (int i = 0; i < name.Length; i++)
+            for (int i = 0; i < name.Length && i < code.Length; i++)
             {
                 row = nextRow(row);
                 col1 = cols[0] + row;
