@@ -99,31 +99,31 @@ namespace excelTables
 
             sheet.Name = "Единицы измерения";
             // The same first-digit split as in tableRow; leftTopCell must hold a row number.
-            int cnt = -1;
+            int index = -1;
             string numbers = "1234567890";
             sheet.get_Range(leftTopCell, leftTopCell).Formula = "Единицы измерения вносить, руководствуясь данной таблицей. Поле 'единицы измерения' соответствует полю данной таблицы  'обозначение':";
             for (int j = 0; j < leftTopCell.Length; j++)
             {
-                cnt = numbers.IndexOf(leftTopCell[j]);
-                if (cnt >= 0)
+                index = numbers.IndexOf(leftTopCell[j]);
+                if (index >= 0)
                 {
-                    cnt = j;
+                    index = j;
                     break;
                 }
             }
             string row;
             string col1, col2;
-            string strFirstCol, strFirstRow;
+            string hatFirstCell, hatLastCell;
             int firstRow;
-            string tempCol2;
-            string tempRow2;
-            row = leftTopCell.Substring(cnt);
+            string rowsFirstCell;
+            string rowsLastCell;
+            row = leftTopCell.Substring(index);
             row = nextRow(row);
             col1 = cols[0] + row;
             col2 = cols[1] + row;
             firstRow = int.Parse(row);
-            strFirstCol = col1;
-            strFirstRow = col2;
+            hatFirstCell = col1;
+            hatLastCell = col2;
            
             sheet.get_Range(col1, System.Type.Missing).ColumnWidth = 25;
             sheet.get_Range(col2, System.Type.Missing).ColumnWidth = 40;
@@ -141,14 +141,14 @@ namespace excelTables
             xl.Visible = true;
            
             // The header range runs from the code column to the name column on the header row.
-            rng = sheet.get_Range(strFirstCol, strFirstRow);
+            rng = sheet.get_Range(hatFirstCell, hatLastCell);
             myStyle.tableHat(rng);
 
             // With the note in A1, the header sits on row 2 and three entries fill A3 to B5.
-            tempCol2 = cols[0] + nextRow(firstRow.ToString());
-            tempRow2 = cols[1] + (firstRow + name.Length).ToString();
+            rowsFirstCell = cols[0] + nextRow(firstRow.ToString());
+            rowsLastCell = cols[1] + (firstRow + name.Length).ToString();
            
-            rng = sheet.get_Range(tempCol2, tempRow2);
+            rng = sheet.get_Range(rowsFirstCell, rowsLastCell);
             myStyle.tableDictRows(rng, "@");
         }
 
