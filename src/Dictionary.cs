@@ -61,18 +61,15 @@ namespace excelTables
             List<string> tempVals = new List<string>();
             int indexStart=0;
             int indexEnd;
-            string tempStr;
             int cnt2=0;
             if (cnt == "")
             {
                 MessageBox.Show(" Пустой список значений! При формировании справочника");
-                string[] retArrayNull = new string[0];
-                return retArrayNull;
+                return new string[0];
             }
             else for (indexEnd = cnt.IndexOf(delimiter, indexStart); indexEnd >= 0; indexEnd = cnt.IndexOf(delimiter, indexStart))
                 {
-                    tempStr = cnt.Substring(indexStart, indexEnd - indexStart);
-                    tempVals.Add(tempStr);
+                    tempVals.Add(cnt.Substring(indexStart, indexEnd - indexStart));
                     indexStart = indexEnd+1;
                     cnt2++;
                 }
