@@ -50,9 +50,9 @@ namespace excelTables
         {
             _myBoxParams.SetParam(msg, bar, mb1, mbI, mbD);
 
-            Thread td1 = new Thread(new ThreadStart(MessageBoxCall));
-            td1.Start();
-            td1.Join();
+            Thread boxThread = new Thread(MessageBoxCall);
+            boxThread.Start();
+            boxThread.Join();
         }
 
         /// <summary>
