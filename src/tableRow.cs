@@ -72,8 +72,7 @@ namespace excelTables
             foreach (string name in nameCells)
             {
                 int index = -1;
-                int j = 0;
-                for (; j < name.Length;j++)
+                for (int j = 0; j < name.Length; j++)
                 {
                     index = numbers.IndexOf(name[j]);
                     if (index >= 0)
